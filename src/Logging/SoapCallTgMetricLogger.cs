@@ -14,7 +14,6 @@ public class SoapCallTgMetricLogger : SoapCallLoggerBase
 
     protected override Task OnResponseReceivedAsync(IWebLoggingItem logItem, string xmlResponse)
     {
-
         var soapFunctionName = logItem.SoapAction?.Split('/').LastOrDefault();
 
         CallCounter.Send(DiagnosticHelper.AppName, logItem.Url, soapFunctionName, logItem.FunctionName, new DateTimeOffset(logItem.AccessTime, TimeSpan.Zero).AddMilliseconds(logItem.CallDuration), CancellationToken.None);
